@@ -29,7 +29,7 @@ namespace DallaNix.Cqg.Adapter
         public CqgProvider(CQG_Listener listener)
         {
             _listener = listener;
-            listener.listener += this;
+            listener.add_listener(this);
             CreateCqgApi();
         }
 

@@ -17,7 +17,7 @@ namespace DallaNix.Nt.Adapter
         public NtProvider(Ninja_Listener listener, string synchronizationObjectName)
         {
             _listener = listener;
-            _listener.listener += this;
+            _listener.add_listener(this);
 
             _mutex = DallaNixServiceHost.IsAnyInstanceRunning();
             if (_mutex == null)

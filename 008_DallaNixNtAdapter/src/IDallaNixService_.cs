@@ -1,5 +1,4 @@
 using System;
-using java.io;
 using java.lang;
 using Math = System.Math;
 namespace DallaNix.Nt.Adapter

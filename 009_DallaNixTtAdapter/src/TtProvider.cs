@@ -853,7 +853,7 @@ namespace DallaNix.Tt.Adapter
         public TtProvider(TT_Listener listener)
         {
             _listener = listener;
-            listener.listener += this;
+            listener.add_listener(this);
             try
             {
                 _tradesReporter = new TradesReporter(_listener);

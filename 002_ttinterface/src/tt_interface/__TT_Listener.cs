@@ -58,7 +58,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void add_instrument(java.lang.String, java.lang.String, java.lang.String, double, double)</para>
     /// </summary>
     public void add_instrument(java.lang.String par0, java.lang.String par1, java.lang.String par2, double par3, double par4) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         // The local frame is sized to ten plus two for each parameter. With five parameters that
         // gives 20, with eight it gives 26, and fini, with none, gets 10. Disposing the frame
         // releases the local references made while converting the strings.
@@ -80,7 +80,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_order_submitted(java.lang.String, java.lang.String, boolean, int, int, double, java.lang.String, java.lang.String)</para>
     /// </summary>
     public void on_order_submitted(java.lang.String par0, java.lang.String par1, bool par2, int par3, int par4, double par5, java.lang.String par6, java.lang.String par7) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 26)) {
             __env.CallVoidMethod(this, j4n_on_order_submitted1, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par1), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par5), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par6), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par7));
         }
@@ -92,7 +92,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_order_updated(java.lang.String, java.lang.String, int, int, int, double, java.lang.String, java.lang.String)</para>
     /// </summary>
     public void on_order_updated(java.lang.String par0, java.lang.String par1, int par2, int par3, int par4, double par5, java.lang.String par6, java.lang.String par7) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 26)) {
             __env.CallVoidMethod(this, j4n_on_order_updated2, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par1), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par5), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par6), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par7));
         }
@@ -104,7 +104,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_order_rejected(java.lang.String, java.lang.String, boolean, double, int)</para>
     /// </summary>
     public void on_order_rejected(java.lang.String par0, java.lang.String par1, bool par2, double par3, int par4) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 20)) {
             __env.CallVoidMethod(this, j4n_on_order_rejected3, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par1), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4));
         }
@@ -116,7 +116,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void instrument_not_found(java.lang.String, java.lang.String, java.lang.String, java.lang.String)</para>
     /// </summary>
     public void instrument_not_found(java.lang.String par0, java.lang.String par1, java.lang.String par2, java.lang.String par3) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 18)) {
             __env.CallVoidMethod(this, j4n_instrument_not_found4, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par1), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par2), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par3));
         }
@@ -128,7 +128,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_order_filled(java.lang.String, java.lang.String, int, int, int)</para>
     /// </summary>
     public void on_order_filled(java.lang.String par0, java.lang.String par1, int par2, int par3, int par4) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 20)) {
             __env.CallVoidMethod(this, j4n_on_order_filled5, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par1), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4));
         }
@@ -140,7 +140,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void add_listener(tt_interface.TT_Provider)</para>
     /// </summary>
     public void add_listener(global::tt_interface.TT_Provider par0) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 12)) {
             // The provider is passed with the full conversion, which also handles .NET objects
             // that must be exposed to Java, not only plain Java proxies.
@@ -154,7 +154,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_execution(java.lang.String, java.lang.String, java.lang.String, int, double, boolean)</para>
     /// </summary>
     public void on_execution(java.lang.String par0, java.lang.String par1, java.lang.String par2, int par3, double par4, bool par5) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 22)) {
             __env.CallVoidMethod(this, j4n_on_execution7, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par1), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par5));
         }
@@ -166,7 +166,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_depth(java.lang.String, java.lang.String)</para>
     /// </summary>
     public void on_depth(java.lang.String par0, java.lang.String par1) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 14)) {
             __env.CallVoidMethod(this, j4n_on_depth8, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par1));
         }
@@ -178,7 +178,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_depth_incr(java.lang.String, boolean, int[], int[])</para>
     /// </summary>
     public void on_depth_incr(java.lang.String par0, bool par1, int[] par2, int[] par3) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 18)) {
             // The arrays are converted while the frame is open, so the Java array references they
             // create are released when the frame closes.
@@ -192,7 +192,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_snapshot(java.lang.String, double, int, double, int)</para>
     /// </summary>
     public void on_snapshot(java.lang.String par0, double par1, int par2, double par3, int par4) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 20)) {
             __env.CallVoidMethod(this, j4n_on_snapshot10, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par1), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4));
         }
@@ -204,7 +204,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_trade(java.lang.String, double, int, int, int)</para>
     /// </summary>
     public void on_trade(java.lang.String par0, double par1, int par2, int par3, int par4) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 20)) {
             __env.CallVoidMethod(this, j4n_on_trade11, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par1), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4));
         }
@@ -216,7 +216,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_aux(java.lang.String)</para>
     /// </summary>
     public void on_aux(java.lang.String par0) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 12)) {
             __env.CallVoidMethod(this, j4n_on_aux12, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0));
         }
@@ -228,7 +228,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_warn(java.lang.String, boolean)</para>
     /// </summary>
     public void on_warn(java.lang.String par0, bool par1) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 14)) {
             __env.CallVoidMethod(this, j4n_on_warn13, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par1));
         }
@@ -240,7 +240,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_status(java.lang.String, double, int, int, int, int)</para>
     /// </summary>
     public void on_status(java.lang.String par0, double par1, int par2, int par3, int par4, int par5) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 22)) {
             __env.CallVoidMethod(this, j4n_on_status14, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par1), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par5));
         }
@@ -252,7 +252,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_order_held(java.lang.String, java.lang.String, boolean, int, double, int)</para>
     /// </summary>
     public void on_order_held(java.lang.String par0, java.lang.String par1, bool par2, int par3, double par4, int par5) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 22)) {
             __env.CallVoidMethod(this, j4n_on_order_held15, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par1), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par5));
         }
@@ -264,7 +264,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void fini()</para>
     /// </summary>
     public void fini() {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 10)) {
             // fini takes no arguments, so the frame only needs its base size of 10.
             __env.CallVoidMethod(this, j4n_fini16);
@@ -277,7 +277,7 @@ internal sealed class __TT_Listener : global::java.lang.Object, global::tt_inter
     /// <para>java signature: public void on_order_deleted(java.lang.String, java.lang.String, int, int, int)</para>
     /// </summary>
     public void on_order_deleted(java.lang.String par0, java.lang.String par1, int par2, int par3, int par4) {
-        global::net.sf.jni4net.jni.JNIEnv __env = @base.@Env;
+        global::net.sf.jni4net.jni.JNIEnv __env = base.Env;
         using (new global::net.sf.jni4net.jni.LocalFrame(@__env, 20)) {
             __env.CallVoidMethod(this, j4n_on_order_deleted17, global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par0), global::net.sf.jni4net.utils.Convertor.ParStrongCp2J(par1), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par2), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par3), global::net.sf.jni4net.utils.Convertor.ParPrimC2J(par4));
         }
