@@ -9,16 +9,8 @@ namespace dallanixmf
         {
             try
             {
-                string sTopFolder = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "DallaNix";
-                string sArchFolder = sTopFolder + @"\Previous";
-
-                if (args != null)
-                {
-                    if (args.Length >= 1)
-                        sTopFolder = args[0];
-                    if (args.Length >= 2)
-                        sArchFolder = args[1];
-                }
+                string sTopFolder = args != null && args.Length >= 1 ? args[0] : Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + "DallaNix";
+                string sArchFolder = args != null && args.Length >= 2 ? args[1] : Path.Combine(sTopFolder, "Previous");
 
                 if (!Directory.Exists(sTopFolder))
                     return;
@@ -31,7 +23,7 @@ namespace dallanixmf
                     {
                         try
                         {
-                            if (s == sArchFolder || s == sTopFolder + @"\Config" || s == sTopFolder + @"\Feeds" || s == sTopFolder + @"\Logs")
+                            if (s == sArchFolder || s == Path.Combine(sTopFolder, "Config") || s == Path.Combine(sTopFolder, "Feeds") || s == Path.Combine(sTopFolder, "Logs"))
                                 continue;
 
                             if (!bArchCreated)
@@ -42,7 +34,7 @@ namespace dallanixmf
                                 bArchCreated = true;
                             }
 
-                            string t = sArchFolder + @"\" + Path.GetFileName(s);
+                            string t = Path.Combine(sArchFolder, Path.GetFileName(s));
 
                             Directory.Move(s, t);
                         }
