@@ -16,7 +16,7 @@ namespace DallaNix.Example
             var provider = Start(args, Console.Out);
             if (provider == null)
             {
-                Console.Error.WriteLine("usage: example ninja [eventName]");
+                Console.Error.WriteLine("usage: example ninja [eventName] | tt");
                 return 2;
             }
             Run(provider, Console.In, Console.Out);
@@ -32,6 +32,9 @@ namespace DallaNix.Example
                 case "ninja":
                     Bridge.RegisterAssembly(typeof(Nt.Adapter.NtProvider).Assembly);
                     return Bridge.New(typeof(Nt.Adapter.NtProvider).FullName, Listener.Create<ninja_interface.Ninja_Listener>(output), args.Length > 1 ? args[1] : null);
+                case "tt":
+                    Bridge.RegisterAssembly(typeof(Tt.Adapter.TtProvider).Assembly);
+                    return Bridge.New(typeof(Tt.Adapter.TtProvider).FullName, Listener.Create<tt_interface.TT_Listener>(output));
                 default:
                     return null;
             }

@@ -7,32 +7,6 @@ using NUnit.Framework;
 namespace DallaNix.Tt.Adapter
 {
     /// <summary>
-    /// Immutable price/size pair used to build the old and new ladders in these tests. Being a
-    /// struct, each entry is stored by value in the lists passed to the calculator.
-    /// </summary>
-    internal struct PriceEntry
-    {
-        readonly int _price;
-        readonly int _size;
- 
-        public PriceEntry(int price, int size)
-        {
-            _price = price;
-            _size = size;
-        }
- 
-        public int Price
-        {
-            get { return _price; }
-        }
- 
-        public int Size
-        {
-            get { return _size; }
-        }
-    }
- 
-    /// <summary>
     /// Every test checks that the two output arrays have equal length, because entry i of the
     /// levels array is paired with entry i of the sizes array. A removed level is reported with
     /// size 0, so a real level must never carry size 0 in these inputs.

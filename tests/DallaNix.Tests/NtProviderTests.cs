@@ -7,35 +7,34 @@ namespace DallaNix.Tests
     using NUnit.Framework;
 
     [TestFixture]
-    public class NtProviderTests
+    public class NtProviderTests : HostTests
     {
-        private StringWriter _output;
+        private const string StartedEvent = "DallaNixTestStarted";
+        private EventWaitHandle _started;
+        private StringWriter _firstOutput;
 
-        private java.lang.Object Start(params string[] args)
+        /// <summary>The first provider of the process: it holds the single-instance mutex and hosts the WCF service.</summary>
+        private java.lang.Object _first;
+
+        [OneTimeSetUp]
+        public void StartTheFirstProvider()
         {
-            _output = new StringWriter();
-            return Program.Start(args, _output);
+            _started = new EventWaitHandle(false, EventResetMode.ManualReset, StartedEvent);
+            _firstOutput = new StringWriter();
+            _first = Program.Start(new[] { "ninja", StartedEvent }, _firstOutput);
         }
 
-        private string[] Run(java.lang.Object provider, params string[] lines)
+        [OneTimeTearDown]
+        public void ShutDownTheFirstProvider()
         {
-            Program.Run(provider, new StringReader(string.Join("\n", lines)), _output);
-            return _output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
-        }
-
-        [TearDown]
-        public void CloseReleasedMutex()
-        {
-            // shut_down releases the single-instance mutex without closing it; its finalizer does.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
+            Program.Run(_first, new StringReader("shut_down"), _firstOutput);
+            _started.Dispose();
         }
 
         [Test]
         public void RelaysNinjaTraderToTheListenerThroughTheNatives()
         {
-            var provider = Start("ninja");
-            var lines = Run(provider,
+            Program.Run(_first, new StringReader(string.Join("\n",
                 "AddInstrument ES CME FUT 0.25 50 ES aux",
                 "OnBid ES 100 5",
                 "OnAsk ES 101 7",
@@ -44,9 +43,8 @@ namespace DallaNix.Tests
                 "OnStatus ES 12.5 1 0 0 3",
                 "OnNewOrder ES o1 true 100 1 a",
                 "OnExecution ES o1 100 1 a",
-                "DelInstrument ES gone",
-                "shut_down");
-            Assert.That(lines, Is.EqualTo(new[]
+                "DelInstrument ES gone")), _firstOutput);
+            Assert.That(_firstOutput.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries), Is.EqualTo(new[]
             {
                 "add_listener(DallaNix.Nt.Adapter.NtProvider)",
                 "add_instrument(ES, CME, FUT, 0.25, 50, ES, aux)",
@@ -62,34 +60,9 @@ namespace DallaNix.Tests
         }
 
         [Test]
-        public void TradesCarryTheAggressorAndTheRunningVolume()
-        {
-            var provider = Start("ninja");
-            var lines = Run(provider, "subscribe ES CME FUT", "OnBid ES 100 5", "OnAsk ES 101 7",
-                "OnTrade ES 102 1", "OnTrade ES 100 2", "OnTrade ES 100.5 3", "shut_down");
-            Assert.That(lines, Has.Member("on_trade(ES, 102, 1, 1, 1)"));
-            Assert.That(lines, Has.Member("on_trade(ES, 100, 2, -1, 3)"));
-            Assert.That(lines, Has.Member("on_trade(ES, 100.5, 3, 0, 6)"));
-        }
-
-        [Test]
-        public void MarketDataOfAnAliasNeverAddedIsIgnored()
-        {
-            var provider = Start("ninja");
-            var lines = Run(provider, "subscribe ES CME FUT", "unsubscribe ES", "OnBid ES 100 5",
-                "OnTrade NQ 100 1", "OnDepthData NQ 1 0 0 100 5", "shut_down");
-            Assert.That(lines, Is.EqualTo(new[] { "add_listener(DallaNix.Nt.Adapter.NtProvider)" }));
-        }
-
-        [Test]
         public void SignalsTheNamedEventAfterStartUp()
         {
-            using (var started = new EventWaitHandle(false, EventResetMode.ManualReset, "DallaNixTestStarted"))
-            {
-                var provider = Start("ninja", "DallaNixTestStarted");
-                Assert.That(started.WaitOne(TimeSpan.FromSeconds(10)), Is.True);
-                Run(provider, "shut_down");
-            }
+            Assert.That(_started.WaitOne(TimeSpan.FromSeconds(10)), Is.True);
         }
 
         [Test]
@@ -97,12 +70,26 @@ namespace DallaNix.Tests
         {
             using (var started = new EventWaitHandle(false, EventResetMode.ManualReset, "DallaNixTestSecond"))
             {
-                var first = Start("ninja");
                 var second = Start("ninja", "DallaNixTestSecond");
                 Assert.That(started.WaitOne(TimeSpan.FromSeconds(3)), Is.False);
                 Assert.That(Run(second, "OnBid ES 100 5", "AddInstrument ES CME FUT 0.25 50 ES aux"), Has.Length.EqualTo(2));
-                Run(first, "shut_down");
             }
+        }
+
+        [Test]
+        public void TradesCarryTheAggressorAndTheRunningVolume()
+        {
+            var lines = Run(Start("ninja"), "subscribe ES CME FUT", "OnBid ES 100 5", "OnAsk ES 101 7",
+                "OnTrade ES 102 1", "OnTrade ES 100 2", "OnTrade ES 100.5 3");
+            Assert.That(lines, Is.SupersetOf(new[] { "on_trade(ES, 102, 1, 1, 1)", "on_trade(ES, 100, 2, -1, 3)", "on_trade(ES, 100.5, 3, 0, 6)" }));
+        }
+
+        [Test]
+        public void MarketDataOfAnAliasNeverAddedIsIgnored()
+        {
+            var lines = Run(Start("ninja"), "subscribe ES CME FUT", "unsubscribe ES", "OnBid ES 100 5",
+                "OnTrade NQ 100 1", "OnDepthData NQ 1 0 0 100 5");
+            Assert.That(lines, Is.EqualTo(new[] { "add_listener(DallaNix.Nt.Adapter.NtProvider)" }));
         }
     }
 }
