@@ -16,7 +16,7 @@ namespace DallaNix.Example
             var provider = Start(args, Console.Out);
             if (provider == null)
             {
-                Console.Error.WriteLine("usage: example ninja [eventName] | tt");
+                Console.Error.WriteLine("usage: example ninja [eventName] | tt | cqg [accountIndex]");
                 return 2;
             }
             Run(provider, Console.In, Console.Out);
@@ -35,6 +35,9 @@ namespace DallaNix.Example
                 case "tt":
                     Bridge.RegisterAssembly(typeof(Tt.Adapter.TtProvider).Assembly);
                     return Bridge.New(typeof(Tt.Adapter.TtProvider).FullName, Listener.Create<tt_interface.TT_Listener>(output));
+                case "cqg":
+                    Bridge.RegisterAssembly(typeof(Cqg.Adapter.CqgProvider).Assembly);
+                    return Bridge.New(typeof(Cqg.Adapter.CqgProvider).FullName, Listener.Create<cqg_interface.CQG_Listener>(output, args.Length > 1 ? (object)int.Parse(args[1]) : null));
                 default:
                     return null;
             }

@@ -9,6 +9,7 @@
 //                                                  trades are price:size:aggressor (+1 at the ask, -1 at the bid),
 //                                                  bids and asks are the depth, best first, as price:size
 //   drop CME "ES Dec20"                            an instrument that is dragged onto a drop window
+//   account 1001 "Demo account"                    a trading account: its gateway id and name
 namespace StubMarket
 {
     using System;
@@ -51,6 +52,14 @@ namespace StubMarket
         public double Tick;
         public double PointValue;
         public readonly List<State> States = new List<State>();
+
+        /// <summary>The price rounded to the tick, with as many decimals as the tick has.</summary>
+        public string Format(double price)
+        {
+            var tick = Tick.ToString("R", CultureInfo.InvariantCulture);
+            var decimals = tick.Contains(".") ? tick.Length - tick.IndexOf('.') - 1 : 0;
+            return (Math.Round(price / Tick) * Tick).ToString("F" + decimals, CultureInfo.InvariantCulture);
+        }
     }
 
     public sealed class Market
@@ -61,6 +70,7 @@ namespace StubMarket
         public int Interval = 500;
         public readonly List<Instrument> Instruments = new List<Instrument>();
         public readonly List<string[]> Drops = new List<string[]>();
+        public readonly List<string[]> Accounts = new List<string[]>();
 
         /// <summary>The market of the file that DALLANIX_MARKET names, or null when none is named.</summary>
         public static Market Load()
@@ -100,6 +110,9 @@ namespace StubMarket
                         break;
                     case "drop":
                         market.Drops.Add(new[] { words[1], words[2] });
+                        break;
+                    case "account":
+                        market.Accounts.Add(new[] { words[1], words[2] });
                         break;
                     default:
                         throw new FormatException("market file: unknown line: " + line);

@@ -6,7 +6,6 @@ namespace XTAPI
     using System;
     using System.Collections;
     using System.Collections.Generic;
-    using System.Globalization;
     using System.Linq;
     using StubMarket;
 
@@ -140,15 +139,8 @@ namespace XTAPI
         /// <summary>The price rounded to the tick and moved by ticks: a double for "#", text for "$".</summary>
         public object get_TickPrice(double price, int ticks, string format)
         {
-            var tick = Market.Tick;
-            var value = (Math.Round(price / tick) + ticks) * tick;
-            if (format != "$")
-            {
-                return value;
-            }
-            var text = tick.ToString("R", CultureInfo.InvariantCulture);
-            var decimals = text.Contains(".") ? text.Length - text.IndexOf('.') - 1 : 0;
-            return value.ToString("F" + decimals, CultureInfo.InvariantCulture);
+            var value = (Math.Round(price / Market.Tick) + ticks) * Market.Tick;
+            return format == "$" ? (object)Market.Format(value) : value;
         }
 
         private object Field(string key)

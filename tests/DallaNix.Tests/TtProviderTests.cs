@@ -14,7 +14,7 @@ namespace DallaNix.Tests
         public void UseTwoInstruments()
         {
             UseMarket(
-                "interval 100",
+                "interval 500",
                 "instrument CME \"ES Dec20\" FUTURE 0.25 50",
                 "state bid=4500 bidqty=10 ask=4500.25 askqty=12 trades=4500.25:2:1 bids=4500:10,4499.75:20 asks=4500.25:12,4500.5:30",
                 "state bid=4500 bidqty=8 ask=4500.25 askqty=12 bids=4500:8,4499.75:20,4499.5:5 asks=4500.25:12,4500.5:30",
@@ -51,7 +51,7 @@ namespace DallaNix.Tests
         {
             var provider = Start("tt");
             Run(provider, "subscribe \"ES Dec20\" CME FUTURE", "unsubscribe " + Es);
-            Thread.Sleep(400);
+            Thread.Sleep(1200);
             Assert.That(Lines.Count(l => l.StartsWith("on_snapshot", StringComparison.Ordinal)), Is.EqualTo(1));
         }
 
