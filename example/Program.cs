@@ -13,10 +13,15 @@ namespace DallaNix.Example
     {
         public static int Main(string[] args)
         {
+            if (args.Length == 2 && args[0] == "chart")
+            {
+                NinjaTrader.Gui.Chart.Chart.Run(new NinjaTrader.Indicator.DallaNixIndicator(), args[1]);
+                return 0;
+            }
             var provider = Start(args, Console.Out);
             if (provider == null)
             {
-                Console.Error.WriteLine("usage: example ninja [eventName] | tt | cqg [accountIndex]");
+                Console.Error.WriteLine("usage: example ninja [eventName] | tt | cqg [accountIndex] | chart INSTRUMENT");
                 return 2;
             }
             Run(provider, Console.In, Console.Out);

@@ -9,32 +9,10 @@ namespace DallaNix.Tests
     [TestFixture]
     public class NtProviderTests : HostTests
     {
-        private const string StartedEvent = "DallaNixTestStarted";
-        private EventWaitHandle _started;
-        private StringWriter _firstOutput;
-
-        /// <summary>The first provider of the process: it holds the single-instance mutex and hosts the WCF service.</summary>
-        private java.lang.Object _first;
-
-        [OneTimeSetUp]
-        public void StartTheFirstProvider()
-        {
-            _started = new EventWaitHandle(false, EventResetMode.ManualReset, StartedEvent);
-            _firstOutput = new StringWriter();
-            _first = Program.Start(new[] { "ninja", StartedEvent }, _firstOutput);
-        }
-
-        [OneTimeTearDown]
-        public void ShutDownTheFirstProvider()
-        {
-            Program.Run(_first, new StringReader("shut_down"), _firstOutput);
-            _started.Dispose();
-        }
-
         [Test]
         public void RelaysNinjaTraderToTheListenerThroughTheNatives()
         {
-            Program.Run(_first, new StringReader(string.Join("\n",
+            Program.Run(FirstNtProvider.Provider, new StringReader(string.Join("\n",
                 "AddInstrument ES CME FUT 0.25 50 ES aux",
                 "OnBid ES 100 5",
                 "OnAsk ES 101 7",
@@ -43,8 +21,8 @@ namespace DallaNix.Tests
                 "OnStatus ES 12.5 1 0 0 3",
                 "OnNewOrder ES o1 true 100 1 a",
                 "OnExecution ES o1 100 1 a",
-                "DelInstrument ES gone")), _firstOutput);
-            Assert.That(_firstOutput.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries), Is.EqualTo(new[]
+                "DelInstrument ES gone")), FirstNtProvider.Output);
+            Assert.That(FirstNtProvider.Output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries), Is.EqualTo(new[]
             {
                 "add_listener(DallaNix.Nt.Adapter.NtProvider)",
                 "add_instrument(ES, CME, FUT, 0.25, 50, ES, aux)",
@@ -62,7 +40,7 @@ namespace DallaNix.Tests
         [Test]
         public void SignalsTheNamedEventAfterStartUp()
         {
-            Assert.That(_started.WaitOne(TimeSpan.FromSeconds(10)), Is.True);
+            Assert.That(FirstNtProvider.Started.WaitOne(TimeSpan.FromSeconds(10)), Is.True);
         }
 
         [Test]
