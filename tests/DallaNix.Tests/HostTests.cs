@@ -11,21 +11,30 @@ namespace DallaNix.Tests
     public abstract class HostTests
     {
         private StringWriter _text;
+        private TextWriter _writer;
 
         protected string[] Lines
         {
-            get { return _text.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries); }
+            get
+            {
+                // The synchronized writer locks itself while it writes.
+                lock (_writer)
+                {
+                    return _text.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                }
+            }
         }
 
         protected java.lang.Object Start(params string[] args)
         {
             _text = new StringWriter();
-            return Program.Start(args, TextWriter.Synchronized(_text));
+            _writer = TextWriter.Synchronized(_text);
+            return Program.Start(args, _writer);
         }
 
         protected string[] Run(java.lang.Object provider, params string[] lines)
         {
-            Program.Run(provider, new StringReader(string.Join("\n", lines)), TextWriter.Synchronized(_text));
+            Program.Run(provider, new StringReader(string.Join("\n", lines)), _writer);
             return Lines;
         }
 

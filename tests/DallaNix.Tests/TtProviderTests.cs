@@ -13,11 +13,17 @@ namespace DallaNix.Tests
         [SetUp]
         public void UseTwoInstruments()
         {
+            UseTwoInstruments(false);
+        }
+
+        /// <summary>A later state of ES comes half a second after the first, when asked for.</summary>
+        private static void UseTwoInstruments(bool withLaterState)
+        {
             UseMarket(
                 "interval 500",
                 "instrument CME \"ES Dec20\" FUTURE 0.25 50",
                 "state bid=4500 bidqty=10 ask=4500.25 askqty=12 trades=4500.25:2:1 bids=4500:10,4499.75:20 asks=4500.25:12,4500.5:30",
-                "state bid=4500 bidqty=8 ask=4500.25 askqty=12 bids=4500:8,4499.75:20,4499.5:5 asks=4500.25:12,4500.5:30",
+                withLaterState ? "state bid=4500 bidqty=8 ask=4500.25 askqty=12 bids=4500:8,4499.75:20,4499.5:5 asks=4500.25:12,4500.5:30" : "",
                 "instrument CME \"NQ Dec20\" FUTURE 0.1 20",
                 "state bid=1.3 bidqty=3 ask=1.4 askqty=4 trades=1.4:1:1,1.4:2:1,1.3:4:-1 bids=1.3:3 asks=1.4:4",
                 "drop CME \"NQ Dec20\"");
@@ -26,6 +32,7 @@ namespace DallaNix.Tests
         [Test]
         public void MarketDataThroughTheNatives()
         {
+            UseTwoInstruments(true);
             var provider = Start("tt");
             Run(provider, "subscribe \"ES Dec20\" CME FUTURE", "subscribe \"ZZ Dec20\" CME FUTURE", "subscribe \"ES Dec20\" CME FUTURE");
             var lines = WaitFor("on_depth_incr(CME ES Dec20, True, [18000 17998], [8 5])");
@@ -49,6 +56,7 @@ namespace DallaNix.Tests
         [Test]
         public void UnsubscribeStopsTheUpdates()
         {
+            UseTwoInstruments(true);
             var provider = Start("tt");
             Run(provider, "subscribe \"ES Dec20\" CME FUTURE", "unsubscribe " + Es);
             Thread.Sleep(1200);
