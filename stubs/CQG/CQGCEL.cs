@@ -17,7 +17,7 @@ namespace CQG
 
     public enum eAccountChangeType { actLastLoaded, actPositionAdded, actPositionChanged, actFilled }
 
-    public enum eDataSubscriptionLevel { dslNone, dslQuotes, dslDOM }
+    public enum eDataSubscriptionLevel { dslNone, dslDOM }
 
     public enum eQuoteType { qtTrade, qtBid, qtAsk }
 
@@ -129,7 +129,7 @@ namespace CQG
         /// <summary>Subscribes the symbol (an instrument's contract) and publishes its states.</summary>
         public void NewInstrument(string symbol)
         {
-            var found = Market.Instruments.FirstOrDefault(i => i.Contract == symbol);
+            var found = Market.Find(null, symbol);
             if (found == null)
             {
                 lock (Market.Sync)

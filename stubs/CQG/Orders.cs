@@ -9,15 +9,15 @@ namespace CQG
 
     public enum eOrderType { otMarket, otLimit, otStopLimit }
 
-    public enum eOrderSide { osdUndefined, osdBuy, osdSell }
+    public enum eOrderSide { osdUndefined }
 
     public enum eOrderStatus { osInOrderBook, osFilled, osCanceled, osExpired, osBusted, osRejectGW, osRejectFCM }
 
     public enum eOrderStatusFilter { osfLiveOrders }
 
-    public enum eChangeType { ctAdded, ctChanged, ctRemoved }
+    public enum eChangeType { ctAdded, ctChanged }
 
-    public enum ePositionSubscriptionLevel { pslNone, pslLastValues }
+    public enum ePositionSubscriptionLevel { pslLastValues }
 
     public interface ICQGAccount
     {
@@ -62,7 +62,8 @@ namespace CQG
 
         public ICQGInstrument Instrument { get; internal set; }
         public int Quantity { get; internal set; }
-        public double ProfitLoss { get; internal set; }
+        /// <summary>Realized profit and loss: none apart, it is all in OTE.</summary>
+        public double ProfitLoss { get; }
         public List<CQGTrade> MatchedTrades { get; } = new List<CQGTrade>();
 
         public double OTE

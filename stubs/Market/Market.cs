@@ -79,7 +79,7 @@ namespace StubMarket
             return string.IsNullOrEmpty(path) ? null : Parse(File.ReadAllLines(path));
         }
 
-        public static Market Parse(IEnumerable<string> lines)
+        private static Market Parse(IEnumerable<string> lines)
         {
             var market = new Market();
             foreach (var line in lines)
@@ -121,9 +121,10 @@ namespace StubMarket
             return market;
         }
 
+        /// <summary>The instrument of that contract, on that exchange unless exchange is null.</summary>
         public Instrument Find(string exchange, string contract)
         {
-            return Instruments.FirstOrDefault(i => i.Exchange == exchange && i.Contract == contract);
+            return Instruments.FirstOrDefault(i => (exchange == null || i.Exchange == exchange) && i.Contract == contract);
         }
 
         /// <summary>

@@ -97,7 +97,6 @@ namespace NinjaTrader.Gui.Chart
 {
     using System;
     using System.Collections.Generic;
-    using System.Linq;
     using System.Threading;
     using NinjaTrader.Data;
     using StubMarket;
@@ -112,7 +111,7 @@ namespace NinjaTrader.Gui.Chart
         public static void Run(Indicator.Indicator indicator, string contract)
         {
             var market = Market.Load() ?? new Market();
-            var found = market.Instruments.FirstOrDefault(i => i.Contract == contract);
+            var found = market.Find(null, contract);
             if (found == null)
             {
                 throw new ArgumentException("no instrument in the market file: " + contract);

@@ -12,7 +12,7 @@ namespace XTAPI
 
     public enum enumOrderAction { oaAdd, oaChange, oaDelete, oaSimulate }
 
-    public enum enumOrderStatusNotifyMode { nmOpenOnly, nmOpenAndClosed }
+    public enum enumOrderStatusNotifyMode { nmOpenAndClosed }
 
     public delegate void OrderRejectedEventHandler(TTOrderObj pRejectedOrderObj);
 

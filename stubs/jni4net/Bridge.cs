@@ -25,11 +25,11 @@ namespace net.sf.jni4net
             {
                 var proxy = type.GetCustomAttribute<JavaProxyAttribute>();
                 var wrapper = type.GetCustomAttribute<ClrWrapperAttribute>();
-                if (proxy == null && wrapper == null && type.GetCustomAttribute<JavaClassAttribute>() == null)
+                if (proxy == null && wrapper == null)
                 {
                     continue;
                 }
-                var javaType = proxy != null ? proxy.Type : wrapper != null ? wrapper.Type : type;
+                var javaType = proxy != null ? proxy.Type : wrapper.Type;
                 var clazz = new Class(javaType.FullName);
                 var env = JNIEnv.ThreadEnv;
                 var initJni = type.GetMethod("InitJNI", StaticMembers);

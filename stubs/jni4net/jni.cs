@@ -11,9 +11,9 @@ namespace net.sf.jni4net.jni
     {
     }
 
+    /// <summary>An argument of a call into Java; there is no JVM to take it.</summary>
     public struct Value
     {
-        internal object Object;
     }
 
     public sealed class MethodId
@@ -107,15 +107,13 @@ namespace net.sf.jni4net.jni
 
     public sealed class JNINativeMethod
     {
-        private JNINativeMethod(string name, string signature, MethodInfo method)
+        private JNINativeMethod(string name, MethodInfo method)
         {
             Name = name;
-            Signature = signature;
             Method = method;
         }
 
         public string Name { get; private set; }
-        public string Signature { get; private set; }
         internal MethodInfo Method { get; private set; }
 
         public static JNINativeMethod Create(Type type, string name, string clrName, string signature)
@@ -125,7 +123,7 @@ namespace net.sf.jni4net.jni
             {
                 throw new MissingMethodException(type.FullName, clrName);
             }
-            return new JNINativeMethod(name, signature, method);
+            return new JNINativeMethod(name, method);
         }
     }
 }

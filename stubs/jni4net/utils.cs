@@ -31,29 +31,29 @@ namespace net.sf.jni4net.utils
 
     public static class Convertor
     {
-        public static Value ParPrimC2J(bool value) { return Par(value); }
-        public static Value ParPrimC2J(int value) { return Par(value); }
-        public static Value ParPrimC2J(long value) { return Par(value); }
-        public static Value ParPrimC2J(double value) { return Par(value); }
+        public static Value ParPrimC2J(bool value) { return new Value(); }
+        public static Value ParPrimC2J(int value) { return new Value(); }
+        public static Value ParPrimC2J(long value) { return new Value(); }
+        public static Value ParPrimC2J(double value) { return new Value(); }
 
         public static Value ParStrongCp2J(java.lang.String value)
         {
-            return Par(value);
+            return new Value();
         }
 
         public static Value ParStrongC2JString(JNIEnv env, string value)
         {
-            return Par(value);
+            return new Value();
         }
 
         public static Value ParFullC2J<T>(JNIEnv env, T value)
         {
-            return Par(value);
+            return new Value();
         }
 
         public static Value ParArrayPrimC2J(JNIEnv env, int[] value)
         {
-            return Par(value);
+            return new Value();
         }
 
         public static JniHandle StrongCp2J(java.lang.String value)
@@ -93,9 +93,5 @@ namespace net.sf.jni4net.utils
             ((java.lang.Object)obj.Target).Bound = real;
         }
 
-        private static Value Par(object value)
-        {
-            return new Value { Object = value };
-        }
     }
 }

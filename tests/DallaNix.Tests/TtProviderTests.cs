@@ -108,17 +108,11 @@ namespace DallaNix.Tests
         }
 
         [Test]
-        public void MergesConsecutiveTradesOfOnePriceAndSide()
+        public void MergesConsecutiveTradesOfOnePriceAndSideAndRoundsDepthToWholeTicks()
         {
             var lines = Run(Start("tt"), "subscribe \"NQ Dec20\" CME FUTURE", "shut_down");
             Assert.That(lines.Where(l => l.StartsWith("on_trade", StringComparison.Ordinal)),
                 Is.EqualTo(new[] { "on_trade(CME NQ Dec20, 1.4, 3, 1, 0)", "on_trade(CME NQ Dec20, 1.3, 4, -1, 0)" }));
-        }
-
-        [Test]
-        public void DepthPricesAreRoundedToWholeTicks()
-        {
-            var lines = Run(Start("tt"), "subscribe \"NQ Dec20\" CME FUTURE", "shut_down");
             Assert.That(lines, Is.SupersetOf(new[] { "on_depth_incr(CME NQ Dec20, True, [13], [3])", "on_depth_incr(CME NQ Dec20, False, [14], [4])" }));
         }
 
