@@ -25,6 +25,9 @@ namespace DallaNix.WcfProxy
 		private static volatile bool _isDallaNixProcessStartPending;
 		private static volatile bool _isDallaNixProcessWorking;
 		
+		/// <summary>How long a launched app has to signal that it is ready.</summary>
+		private static readonly TimeSpan LaunchTimeout = TimeSpan.FromMinutes(2);
+		
 		private readonly string _symbol;
 		private readonly string _exchange;
 		private readonly string _type;
@@ -46,14 +49,17 @@ namespace DallaNix.WcfProxy
 			
 			List<DallaNixProxy> proxiesList;
 			
-			if (_proxies.TryGetValue(_alias, out proxiesList))
+			lock (_proxies)
 			{
-				proxiesList.Add(this);
-			}
-			else
-			{
-				proxiesList = new List<DallaNixProxy> { this };
-				_proxies.Add(_alias, proxiesList);
+				if (_proxies.TryGetValue(_alias, out proxiesList))
+				{
+					proxiesList.Add(this);
+				}
+				else
+				{
+					proxiesList = new List<DallaNixProxy> { this };
+					_proxies.Add(_alias, proxiesList);
+				}
 			}
 		}
 		
@@ -101,50 +107,71 @@ namespace DallaNix.WcfProxy
 					
 					try
 					{
-						Process.Start(psi);
+						// Only the process handle is released; the app runs on.
+						using (Process.Start(psi))
+						{
+						}
 					}
 					catch (Exception)
 					{
-	                    // ignored
+						// A failed launch is forgotten like a failed send: the next new proxy
+						// probes and relaunches.
+						ClearActiveProxiesList();
 						return;
 					}
 					
-					// Blocks this pool thread with no timeout, so if the app never signals, the
-					// pending flag stays set and events keep queueing.
-					waitHandle.WaitOne();
+					// An app that never signals is given up on the same way.
+					if (!waitHandle.WaitOne(LaunchTimeout))
+					{
+						ClearActiveProxiesList();
+						return;
+					}
 					
 					// Give WCF client a couple seconds to connect.
 					Thread.Sleep(2000);
 					
-					_isDallaNixProcessStartPending = false;
-					_isDallaNixProcessWorking = true;
-				
-					// Only the first proxy per alias has its queue replayed, matching
-					// IsActiveProxy; queues on later proxies are never run.
-					foreach (var proxy in _proxies.Values)
+					// Held while the flags change and the queues replay, so that no event is
+					// queued unseen or sent ahead of the queued ones.
+					lock (_proxies)
 					{
-						if (proxy == null)
+						_isDallaNixProcessStartPending = false;
+						_isDallaNixProcessWorking = true;
+					
+						// Only the first proxy per alias has its queue replayed, matching
+						// IsActiveProxy; queues on later proxies are never run.
+						foreach (var proxy in _proxies.Values)
 						{
-							continue;
+							if (proxy == null)
+							{
+								continue;
+							}
+							
+							if (proxy.Count <= 0)
+							{
+								continue;
+							}
+							
+							var handler = proxy[0]._pendingEvents;
+							
+							if (handler == null)
+							{
+								continue;
+							}
+							
+							// Cleared before invoking so replayed calls, now seeing the flag off, send
+							// directly rather than re-queue.
+							proxy[0]._pendingEvents = null;
+							
+							try
+							{
+								handler();
+							}
+							catch (Exception)
+							{
+								// The failed send has forgotten all proxies: nothing is left to replay.
+								return;
+							}
 						}
-						
-						if (proxy.Count <= 0)
-						{
-							continue;
-						}
-						
-						var handler = proxy[0]._pendingEvents;
-						
-						if (handler == null)
-						{
-							continue;
-						}
-						
-						// Cleared before invoking so replayed calls, now seeing the flag off, send
-						// directly rather than re-queue.
-						proxy[0]._pendingEvents = null;
-						
-						handler();
 					}
 				}
 			});
@@ -152,22 +179,28 @@ namespace DallaNix.WcfProxy
 		
 		private static void ClearActiveProxiesList()
 		{
-			// Any send failure forgets all proxies and flags, so the next new proxy probes and
-			// relaunches the app.
-			_isDallaNixProcessStartPending = false;
-			_isDallaNixProcessWorking = false;
-		
-			_proxies.Clear();
+			// Any send or launch failure forgets all proxies and flags, so the next new proxy
+			// probes and relaunches the app.
+			lock (_proxies)
+			{
+				_isDallaNixProcessStartPending = false;
+				_isDallaNixProcessWorking = false;
+			
+				_proxies.Clear();
+			}
 		}
 		
 		public void OnStartUp()
 		{
-			if (_isDallaNixProcessStartPending)
+			lock (_proxies)
 			{
-				// Queued while the launch is pending; replays in order of arrival once the app
-				// signals.
-				_pendingEvents += OnStartUp;
-				return;
+				if (_isDallaNixProcessStartPending)
+				{
+					// Queued while the launch is pending; replays in order of arrival once the app
+					// signals.
+					_pendingEvents += OnStartUp;
+					return;
+				}
 			}
 			
 			if (!IsActiveProxy())
@@ -188,10 +221,13 @@ namespace DallaNix.WcfProxy
 		
 		public void OnMarketData(int marketDataType, double price, long volume)
 		{
-			if (_isDallaNixProcessStartPending)
+			lock (_proxies)
 			{
-				_pendingEvents += delegate { OnMarketData(marketDataType, price, volume); };
-				return;
+				if (_isDallaNixProcessStartPending)
+				{
+					_pendingEvents += delegate { OnMarketData(marketDataType, price, volume); };
+					return;
+				}
 			}
 			
 			if (!IsActiveProxy())
@@ -223,10 +259,13 @@ namespace DallaNix.WcfProxy
 		
 		public void OnMarketDepth(int marketDataType, int position, int operation, double price, long volume)
 		{
-			if (_isDallaNixProcessStartPending)
+			lock (_proxies)
 			{
-				_pendingEvents += delegate { OnMarketDepth(marketDataType, position, operation, price, volume); };
-				return;
+				if (_isDallaNixProcessStartPending)
+				{
+					_pendingEvents += delegate { OnMarketDepth(marketDataType, position, operation, price, volume); };
+					return;
+				}
 			}
 			
 			if (!IsActiveProxy())
@@ -249,9 +288,12 @@ namespace DallaNix.WcfProxy
 		{
 			List<DallaNixProxy> proxiesList;
 			
-			if (_proxies.TryGetValue(_alias, out proxiesList))
+			lock (_proxies)
 			{
-				proxiesList.Remove(this);
+				if (_proxies.TryGetValue(_alias, out proxiesList))
+				{
+					proxiesList.Remove(this);
+				}
 			}
 		
 			// The instrument is removed in the app only when the last chart for that alias closes.
@@ -264,6 +306,8 @@ namespace DallaNix.WcfProxy
 				catch (Exception)
 				{
 					ClearActiveProxiesList();
+					// A faulted channel cannot be closed, only aborted.
+					_dallaNixServiceClient.Abort();
 					throw;
 				}
 			}
@@ -276,7 +320,10 @@ namespace DallaNix.WcfProxy
 			List<DallaNixProxy> proxiesList;
 			// Sends only when the app is up and this proxy is first in its alias list; e.g. with
 			// charts A then B on one alias, only A sends.
-			return _isDallaNixProcessWorking && _proxies.TryGetValue(_alias, out proxiesList) && proxiesList.Count > 0 && ReferenceEquals(proxiesList[0], this);
+			lock (_proxies)
+			{
+				return _isDallaNixProcessWorking && _proxies.TryGetValue(_alias, out proxiesList) && proxiesList.Count > 0 && ReferenceEquals(proxiesList[0], this);
+			}
 		}
 	}
 }

@@ -21,6 +21,7 @@ namespace DallaNix.Nt.Adapter
 			
 			if (!createdNew)
 			{
+				mutex.Close();
 				return null;
 			}
 			
