@@ -440,7 +440,7 @@ namespace DallaNix.Tt.Adapter
                 {
                     Exchange = exchange,
                     ProdType = type,
-                    Product = contract.Split(new[] {" "}, 1, StringSplitOptions.RemoveEmptyEntries)[0],
+                    Product = contract.Split(new[] {" "}, 2, StringSplitOptions.RemoveEmptyEntries)[0],
                     Contract = contract
                 };
                 open_instrument(instr);

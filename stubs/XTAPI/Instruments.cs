@@ -102,12 +102,15 @@ namespace XTAPI
             }
         }
 
-        /// <summary>Finds the instrument by exchange and contract, then publishes its states in order.</summary>
+        /// <summary>
+        /// Finds the instrument by exchange, product and contract (a product, where set, is the
+        /// contract's first word), then publishes its states in order.
+        /// </summary>
         public void Open(int flags)
         {
             lock (StubMarket.Market.Sync)
             {
-                Market = TTGate.Market.Find(Exchange, Contract);
+                Market = Product == null || Product == Contract.Split(' ')[0] ? TTGate.Market.Find(Exchange, Contract) : null;
                 foreach (var notify in TTInstrNotify.All.ToList())
                 {
                     notify.Found(this, Market != null);
