@@ -399,7 +399,7 @@ namespace DallaNix.Cqg.Adapter
             {
                 case CQG.eOrderStatus.osRejectGW:
                 case CQG.eOrderStatus.osRejectFCM:
-                    _listener.on_order_rejected(alias, id, order.Quantity > 0, order.LimitPrice, System.Math.Abs(order.Quantity), error.Description);
+                    _listener.on_order_rejected(alias, id, order.Quantity > 0, order.LimitPrice, System.Math.Abs(order.Quantity), error != null ? error.Description : string.Empty);
                     break;
                 case CQG.eOrderStatus.osCanceled:
                 case CQG.eOrderStatus.osExpired:
