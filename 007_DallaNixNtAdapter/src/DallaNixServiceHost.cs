@@ -21,6 +21,7 @@ namespace DallaNix.Nt.Adapter
             var mutex = new Mutex(true, UNIQUE_MUTEX_NAME, out firstInstance);
             if (firstInstance == false)
             {
+                mutex.Close();
                 return null;
             }
             return mutex;

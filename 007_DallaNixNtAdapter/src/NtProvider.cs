@@ -1,6 +1,7 @@
 namespace DallaNix.Nt.Adapter
 {
     using System;
+    using System.Collections.Concurrent;
     using System.Collections.Generic;
     using System.ServiceModel;
     using System.Threading;
@@ -10,9 +11,10 @@ namespace DallaNix.Nt.Adapter
     public sealed class NtProvider : Ninja_Provider, IDallaNixService, IDisposable
     {
         private readonly Ninja_Listener _listener;
-        private readonly IDictionary<string, Snapshot> _subscribed = new Dictionary<string, Snapshot>(StringComparer.Ordinal);
+        private readonly IDictionary<string, Snapshot> _subscribed = new ConcurrentDictionary<string, Snapshot>(StringComparer.Ordinal);
         private ServiceHost _host;
         private Mutex _mutex;
+        private Timer _timer;
 
         public NtProvider(Ninja_Listener listener, string synchronizationObjectName)
         {
@@ -28,8 +30,19 @@ namespace DallaNix.Nt.Adapter
             this.StartWcfHost();
             if (string.IsNullOrEmpty(synchronizationObjectName) == false)
             {
-                new Timer(
-                    (state) => EventWaitHandle.OpenExisting(synchronizationObjectName).Set(),
+                _timer = new Timer(
+                    (state) =>
+                    {
+                        // The event is gone when its creator stopped waiting for this start.
+                        EventWaitHandle handle;
+                        if (EventWaitHandle.TryOpenExisting(synchronizationObjectName, out handle))
+                        {
+                            using (handle)
+                            {
+                                handle.Set();
+                            }
+                        }
+                    },
                     null,
                     TimeSpan.FromSeconds(2),
                     TimeSpan.FromMilliseconds(-1));
@@ -215,6 +228,7 @@ namespace DallaNix.Nt.Adapter
             if (_mutex != null)
             {
                 _mutex.ReleaseMutex();
+                _mutex.Close();
                 _mutex = null;
             }
 
