@@ -139,19 +139,19 @@ namespace DallaNix.WcfProxy
 					
 						// Only the first proxy per alias has its queue replayed, matching
 						// IsActiveProxy; queues on later proxies are never run.
-						foreach (var proxy in _proxies.Values)
+						foreach (var proxiesList in _proxies.Values)
 						{
-							if (proxy == null)
+							if (proxiesList == null)
 							{
 								continue;
 							}
 							
-							if (proxy.Count <= 0)
+							if (proxiesList.Count <= 0)
 							{
 								continue;
 							}
 							
-							var handler = proxy[0]._pendingEvents;
+							var handler = proxiesList[0]._pendingEvents;
 							
 							if (handler == null)
 							{
@@ -160,7 +160,7 @@ namespace DallaNix.WcfProxy
 							
 							// Cleared before invoking so replayed calls, now seeing the flag off, send
 							// directly rather than re-queue.
-							proxy[0]._pendingEvents = null;
+							proxiesList[0]._pendingEvents = null;
 							
 							try
 							{
