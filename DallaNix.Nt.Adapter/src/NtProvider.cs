@@ -45,7 +45,7 @@ namespace DallaNix.Nt.Adapter
                     },
                     null,
                     TimeSpan.FromSeconds(2),
-                    TimeSpan.FromMilliseconds(-1));
+                    Timeout.InfiniteTimeSpan);
             }
         }
 
