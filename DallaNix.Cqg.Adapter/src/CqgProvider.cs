@@ -411,7 +411,7 @@ namespace DallaNix.Cqg.Adapter
             ApiOnStatus(order.Instrument);
         }
 
-        private void ApiOnOnQueryProgress(CQG.CQGOrdersQuery query, CQG.CQGError error)
+        private void ApiOnQueryProgress(CQG.CQGOrdersQuery query, CQG.CQGError error)
         {
             CQG.CQGOrders orders = query.LastChunk;
             // An empty chunk reports nothing.
@@ -495,19 +495,19 @@ namespace DallaNix.Cqg.Adapter
             // The user gets one "GWAccountID<tab>GWAccountName," entry per account in enumeration
             // order. The returned index refers to that order, and a negative value means no
             // account was chosen.
-            String s = "";
+            string accounts = "";
             foreach (CQG.CQGAccount account in _api.Accounts)
             {
-                s = (string)s + string.Format("{0}\t{1}", account.GWAccountID, account.GWAccountName) + ",";
+                accounts += string.Format("{0}\t{1}", account.GWAccountID, account.GWAccountName) + ",";
             }
 
-            int n = _listener.select_account(s);
-            if (n < 0)
+            int index = _listener.select_account(accounts);
+            if (index < 0)
             {
                 return null;
             }
 
-            return _api.Accounts.get_ItemByIndex(n);
+            return _api.Accounts.get_ItemByIndex(index);
         }
 
         /// <summary>
@@ -560,7 +560,7 @@ namespace DallaNix.Cqg.Adapter
         {
             if (!IsApiWorking())
             {
-                Info((String) "Unable to format price, CQG API is not working now, check CQGT is running and logged in.");
+                Info("Unable to format price, CQG API is not working now, check CQGT is running and logged in.");
                 // The fallback uses round-trip format and the invariant culture, so the text keeps
                 // full precision and uses '.' whatever the locale.
                 return price.ToString("R", System.Globalization.CultureInfo.InvariantCulture);
@@ -653,7 +653,7 @@ namespace DallaNix.Cqg.Adapter
             }
             catch (System.Exception)
             {
-                Info((String) "Unable to unsubscribe symbol using CQG API. Please check that CQGTrader is started.");
+                Info("Unable to unsubscribe symbol using CQG API. Please check that CQGTrader is started.");
             }
         }
 
@@ -667,21 +667,21 @@ namespace DallaNix.Cqg.Adapter
             }
 
             String ticker = GetAlias(instrument);
-            double tick_size = instrument.TickSize;
-            int[] price_scale;
-            int[] size_scale;
+            double tickSize = instrument.TickSize;
+            int[] prices;
+            int[] sizes;
 
-            IncrementalUpdateCalculator.ExtractDomUpdates(prevBids, instrument.DOMBids, true, tick_size, out price_scale, out size_scale);
+            IncrementalUpdateCalculator.ExtractDomUpdates(prevBids, instrument.DOMBids, true, tickSize, out prices, out sizes);
             // A side is sent only when it has changed levels.
-            if (price_scale.Length > 0)
+            if (prices.Length > 0)
             {
-                _listener.on_depth_incr(ticker, true, price_scale, size_scale);
+                _listener.on_depth_incr(ticker, true, prices, sizes);
             }
 
-            IncrementalUpdateCalculator.ExtractDomUpdates(prevAsks, instrument.DOMAsks, false, tick_size, out price_scale, out size_scale);
-            if (price_scale.Length > 0)
+            IncrementalUpdateCalculator.ExtractDomUpdates(prevAsks, instrument.DOMAsks, false, tickSize, out prices, out sizes);
+            if (prices.Length > 0)
             {
-                _listener.on_depth_incr(ticker, false, price_scale, size_scale);
+                _listener.on_depth_incr(ticker, false, prices, sizes);
             }
         }
 
@@ -702,7 +702,7 @@ namespace DallaNix.Cqg.Adapter
                 instrumentData.TryOnTrade(
                     trade,
                     GetAggressorValue(instrument),
-                    (int)instrument.TodayCTotalVolume);
+                    instrument.TodayCTotalVolume);
             }
 
             // An update with no valid bid and no valid ask produces no snapshot.
@@ -752,7 +752,7 @@ namespace DallaNix.Cqg.Adapter
             if (_defaultAccount != null)
             {
                 // Live orders are queried only when an account is known. The results arrive
-                // through ApiOnOnQueryProgress.
+                // through ApiOnQueryProgress.
                 _api.QueryOrders(_defaultAccount, instrument, CQG.eOrderStatusFilter.osfLiveOrders, DateTime.MinValue, CQG.eOrderSide.osdUndefined);
             }
 
@@ -780,7 +780,7 @@ namespace DallaNix.Cqg.Adapter
                 return;
             }
 
-            _listener.instrument_not_found(symbol, (String) "Instrument not found. Please check symbol and try again.");
+            _listener.instrument_not_found(symbol, "Instrument not found. Please check symbol and try again.");
         }
 
         /// <summary>

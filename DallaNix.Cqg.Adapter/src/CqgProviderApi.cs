@@ -24,7 +24,7 @@ namespace DallaNix.Cqg.Adapter
             _api.GWConnectionStatusChanged += ApiOnGwConnectionStatusChanged;
             _api.AccountChanged += ApiOnAccountChanged;
             _api.OrderChanged += ApiOnOrderChanged;
-            _api.QueryProgress += ApiOnOnQueryProgress;
+            _api.QueryProgress += ApiOnQueryProgress;
             _api.InstrumentSubscribed += ApiOnInstrumentSubscribed;
             _api.InstrumentChanged += ApiOnInstrumentChanged;
             _api.InstrumentDOMChanged += ApiOnInstrumentDomChanged;
@@ -48,7 +48,7 @@ namespace DallaNix.Cqg.Adapter
             api.GWConnectionStatusChanged -= ApiOnGwConnectionStatusChanged;
             api.AccountChanged -= ApiOnAccountChanged;
             api.OrderChanged -= ApiOnOrderChanged;
-            api.QueryProgress -= ApiOnOnQueryProgress;
+            api.QueryProgress -= ApiOnQueryProgress;
             api.InstrumentSubscribed -= ApiOnInstrumentSubscribed;
             api.InstrumentChanged -= ApiOnInstrumentChanged;
             api.InstrumentDOMChanged -= ApiOnInstrumentDomChanged;
