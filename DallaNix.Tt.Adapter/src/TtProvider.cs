@@ -103,7 +103,6 @@ namespace DallaNix.Tt.Adapter
                     var foundAlias = get_contract_key(instr.Exchange, instr.ContractFormatted);
                     if (foundAlias != alias) continue;
 
-                    var oid = (String) order.get_Get("SiteOrderKey");
                     var res = order.Delete;
                 }
             }
@@ -195,9 +194,7 @@ namespace DallaNix.Tt.Adapter
                 var size = (int) values.GetValue(1);
                 var price = (double) values.GetValue(2);
 
-                var orderId = sSiteOrderKey;
-
-                _listener.on_order_updated(alias, orderId, (int) eOrderState, (int) eOrderAction,
+                _listener.on_order_updated(alias, sSiteOrderKey, (int) eOrderState, (int) eOrderAction,
                     size, price, sOrderType, sOrderTraits);
                 update_trader_info(alias);
             }
@@ -223,8 +220,7 @@ namespace DallaNix.Tt.Adapter
                     var size = (int) values.GetValue(1);
                     var price = (double) values.GetValue(2);
 
-                    var orderId = sSiteOrderKey;
-                    _listener.on_order_submitted(alias, orderId, isBuy, (int) eOrderAction, (int) size, price,
+                    _listener.on_order_submitted(alias, sSiteOrderKey, isBuy, (int) eOrderAction, size, price,
                         sOrderType, sOrderTraits);
                     update_trader_info(alias);
                 }
@@ -265,8 +261,7 @@ namespace DallaNix.Tt.Adapter
                 var size = (int) values.GetValue(1);
                 var price = (double) values.GetValue(2);
 
-                var orderId = sSiteOrderKey;
-                _listener.on_order_held(alias, orderId, isBuy, size, price, (int) eOrderAction);
+                _listener.on_order_held(alias, sSiteOrderKey, isBuy, size, price, (int) eOrderAction);
                 update_trader_info(alias);
             }
             catch (Exception e)
@@ -290,9 +285,8 @@ namespace DallaNix.Tt.Adapter
                 }
                 var values = (Array) pNewOrderObj.get_Get("OrderQty,Price#");
                 var size = (int) values.GetValue(0);
-                var orderId = sSiteOrderKey;
                 // fillQty is the amount of this fill; size is the order's total quantity.
-                _listener.on_order_filled(alias, orderId, (int) eOrderState, (int) fillQty, (int) size);
+                _listener.on_order_filled(alias, sSiteOrderKey, (int) eOrderState, fillQty, size);
                 update_trader_info(alias);
             }
             catch (Exception e)
@@ -348,9 +342,8 @@ namespace DallaNix.Tt.Adapter
                     return;
                 }
 
-                var orderId = sSiteOrderKey;
-                _listener.on_order_deleted(alias, orderId, (int) eOrderState, (int) eOrderAction,
-                    (int) delQty);
+                _listener.on_order_deleted(alias, sSiteOrderKey, (int) eOrderState, (int) eOrderAction,
+                    delQty);
                 update_trader_info(alias);
             }
             catch (Exception e)
@@ -413,7 +406,7 @@ namespace DallaNix.Tt.Adapter
                 }
                 var instr = _portfolio[alias];
                 var data = (Array) instr.get_Get("PL^,NetPos,BuyWrk,SellWrk");
-                var _pl = (double) data.GetValue(0);
+                var pl = (double) data.GetValue(0);
                 var pos = (int) data.GetValue(1);
                 var buys = (int) data.GetValue(2);
                 var sells = (int) data.GetValue(3);
@@ -421,9 +414,8 @@ namespace DallaNix.Tt.Adapter
                 // Fill count comes from the instrument's own order set, which is assigned in
                 // ApiOnNotifyFound. That is why this runs only for instruments that are in
                 // _portfolio.
-                var data1 = (Int32) ((TTOrderSet) instr.OrderSet).get_Get("NetFillCnt");
-                var fillcnt = data1;
-                _listener.on_status(instr.Alias, _pl, pos, buys, sells, (int) fillcnt);
+                var fillcnt = (int) ((TTOrderSet) instr.OrderSet).get_Get("NetFillCnt");
+                _listener.on_status(instr.Alias, pl, pos, buys, sells, fillcnt);
             }
             catch (Exception e)
             {
@@ -508,11 +500,10 @@ namespace DallaNix.Tt.Adapter
 
                 var pointValue = (double) instrument.get_Get("PointValue");
                 var tick = (double) instrument.get_TickPrice(0, 1, "#");
-                var multiplier = pointValue;
 
                 _portfolio.Add(instrument.Alias, instrument);
                 _listener.add_instrument(instrument.ContractFormatted, instrument.Exchange, instrument.ProdType, tick,
-                    multiplier);
+                    pointValue);
 
                 // Each found instrument gets its own order set with fill caching, which
                 // update_trader_info reads its NetFillCnt from.
@@ -528,9 +519,9 @@ namespace DallaNix.Tt.Adapter
                 // with oaSimulate, so the listener learns about working orders on a newly found
                 // instrument. This has to come after _portfolio.Add, because ApiOnOrderSubmitted
                 // ignores instruments that are not in _portfolio.
-                for (var ordercount = 1; ordercount <= _ttOrderSet.Count; ordercount++)
+                for (var i = 1; i <= _ttOrderSet.Count; i++)
                 {
-                    var order = (TTOrderObj) _ttOrderSet[ordercount];
+                    var order = (TTOrderObj) _ttOrderSet[i];
                     var orderInstrument = (TTInstrObj) order.Instrument;
                     var orderAlias = get_contract_key(orderInstrument.Exchange, orderInstrument.ContractFormatted);
                     if (instrument.Alias != orderAlias) continue;
@@ -780,9 +771,9 @@ namespace DallaNix.Tt.Adapter
 
         private sealed class TradeDatablock
         {
-            public TradeDatablock(String a)
+            public TradeDatablock(String alias)
             {
-                Alias = a;
+                Alias = alias;
             }
 
             public String Alias { get; set; }
@@ -840,7 +831,7 @@ namespace DallaNix.Tt.Adapter
             {
                 if (_trade.Quantity > 0)
                 {
-                    _listener.on_trade(_trade.Alias, _trade.Price, (int) _trade.Quantity, _trade.Aggressor, _trade.Type);
+                    _listener.on_trade(_trade.Alias, _trade.Price, _trade.Quantity, _trade.Aggressor, _trade.Type);
                     _trade.Quantity = 0;
                 }
             }
@@ -859,25 +850,22 @@ namespace DallaNix.Tt.Adapter
                 _tradesReporter = new TradesReporter(_listener);
                 _ttGate = new TTGateClass();
 
-                var trn = new TTInstrNotifyClass {DeliverAllPriceUpdates = 1};
-                _tradesNotify = trn;
+                _tradesNotify = new TTInstrNotifyClass {DeliverAllPriceUpdates = 1};
 
-                var dn = new TTInstrNotifyClass
-                         {
-                             EnableDepthUpdates = 1,
-                             EnablePriceUpdates = 1
-                         };
-                _bbaDomNotify = dn;
+                _bbaDomNotify = new TTInstrNotifyClass
+                                {
+                                    EnableDepthUpdates = 1,
+                                    EnablePriceUpdates = 1
+                                };
 
-                var tos = new TTOrderSetClass
-                          {
-                              EnableOrderRejectData = 1,
-                              EnableOrderSend = 1,
-                              EnableOrderFillData = 1,
-                              EnableFillCaching = 1,
-                              OrderStatusNotifyMode = enumOrderStatusNotifyMode.nmOpenAndClosed
-                          };
-                _ttOrderSet = tos;
+                _ttOrderSet = new TTOrderSetClass
+                              {
+                                  EnableOrderRejectData = 1,
+                                  EnableOrderSend = 1,
+                                  EnableOrderFillData = 1,
+                                  EnableFillCaching = 1,
+                                  OrderStatusNotifyMode = enumOrderStatusNotifyMode.nmOpenAndClosed
+                              };
 
                 _drop = new TTDropHandlerClass();
 
@@ -912,8 +900,7 @@ namespace DallaNix.Tt.Adapter
             // Unlike the other entry points, an unknown alias here raises KeyNotFoundException to
             // the caller instead of being logged.
             var instr = _portfolio[(String) alias];
-            var s = (String) instr.get_TickPrice(price, 0, "$");
-            return s;
+            return (String) instr.get_TickPrice(price, 0, "$");
         }
 
         #endregion
