@@ -15,7 +15,7 @@ namespace NinjaTrader.Indicator {
 	public class DallaNixIndicator : Indicator {
 
 		/// <summary>
-		/// Unused in the shown code; the proxy is built from instrument fields, not from this id.
+		/// Not used: the proxy is built from instrument fields, not from this id.
 		/// </summary>
 		private readonly Guid _id = Guid.NewGuid();
 		private bool _initialDataReported = false;
