@@ -32,17 +32,17 @@ namespace DallaNix.Nt.Adapter
 		{
 			// Reads the 32-bit registry view path; a missing key or non-string value gives null
 			// and the caller falls back to the current directory.
-			using (var hklm64 = Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\DallaNix\DallaNix_Ninja"))
+			using (var registry = Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\DallaNix\DallaNix_Ninja"))
 			{
-				return hklm64 == null ? null : hklm64.GetValue("WorkingDir") as string;
+				return registry == null ? null : registry.GetValue("WorkingDir") as string;
 			}
 		}
 		
 		public static string GetRunningDirectory()
 		{
-			using (var hklm64 = Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\DallaNix\DallaNix_Ninja"))
+			using (var registry = Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\DallaNix\DallaNix_Ninja"))
 			{
-				return hklm64 == null ? null : hklm64.GetValue("UserFolder") as string;
+				return registry == null ? null : registry.GetValue("UserFolder") as string;
 			}
 		}
 	}
